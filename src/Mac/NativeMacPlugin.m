@@ -25,6 +25,5 @@ uint32_t GetMainWindowTitleLength(void)
 // Copies the UTF-8 title, 0-terminated, into at most bufferLength bytes.
 void GetMainWindowTitle(char *buffer, uint32_t bufferLength)
 {
-    const char *title = [[[NSApp mainWindow] title] UTF8String];
-    snprintf(buffer, bufferLength, "%s", title ? title : "");
+    snprintf(buffer, bufferLength, "%s", [[[NSApp mainWindow] title] UTF8String]);
 }

@@ -8,7 +8,7 @@ namespace DrataLor.Native.WinApi
 {
     public class Window : IWindow
     {
-        const int _CLASS_NAME_LENGHT = 1024;
+        const int _CLASS_NAME_LENGTH = 1024;
 
         /// <summary>
         /// Lets subclasses set HWnd after their own lookup.
@@ -59,7 +59,7 @@ namespace DrataLor.Native.WinApi
 
         public string GetClassName()
         {
-            var ret = new StringBuilder(_CLASS_NAME_LENGHT);
+            var ret = new StringBuilder(_CLASS_NAME_LENGTH);
             // A zero return means failure; names longer than the buffer are truncated.
             if (0 == User32.GetClassName(HWnd, ret, ret.Capacity))
             {
